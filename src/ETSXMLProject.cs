@@ -127,7 +127,7 @@ namespace Ets2Plc
                 prjPath = folderName;
                 // Picks files in the M-* folder whose name starts with the folder name, e.g.
                 // folder "M-0083" matches "M-0083_A-...xml".
-                configLst = Directory.GetFiles(folderName, prjPath.Substring(prjPath.LastIndexOf("\\") + 1) + "*");
+                configLst = Directory.GetFiles(folderName, Path.GetFileName(prjPath) + "*");
                 foreach (string cfgName in configLst)
                 {
                         ReadDeviceData(cfgName);
@@ -142,10 +142,9 @@ namespace Ets2Plc
             string tempFolder;
             String xmlProjPath = "";
 
-            // GetEnvironmentVariable returns null when unset, which passes this check and makes
-            // Path.Combine throw, caught as -2.
+            // GetEnvironmentVariable returns null when unset; unset and empty are both reported.
             tempFolder = System.Environment.GetEnvironmentVariable("temp");
-            if (tempFolder == "")
+            if (string.IsNullOrEmpty(tempFolder))
             {
                 System.Windows.Forms.MessageBox.Show("Temp folder not defined", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return -1;
