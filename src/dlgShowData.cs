@@ -79,8 +79,9 @@ namespace Ets2Plc
 		}
 		void BtCancelClick(object sender, EventArgs e)
 		{
-			// Cancel resets the name acceptance but leaves acceptNewDPT as it was.
+			// Cancel resets both acceptances, so nothing changes.
 			acceptNewName = false;
+			acceptNewDPT = false;
 			newUsrName = null;
 			Close();
 		}
