@@ -97,9 +97,11 @@ namespace Ets2Plc
                                 fd = f;
                                 line = line.Replace("[", "").Replace("]", "").ToUpper().Trim();
                                 f = line == langCode.ToUpper();
-                                // Every header clears lex, so if the file has no matching section
-                                // the table ends up empty and tx falls back to defaults.
-                                lex.Clear();
+                                // Every header but the one ending the wanted section clears lex, so
+                                // if the file has no matching section the table ends up empty and
+                                // tx falls back to defaults.
+                                if (!fd)
+                                    lex.Clear();
                                 break;
                             default:
                                 if (f)
