@@ -230,8 +230,7 @@ namespace Ets2Plc
                      break;
                 case "-i":
                     // Only .mdf and .knxproj files are taken, and an .mdf switches to the database
-                    // reader. Arguments are read in order, so a later radio change clears
-                    // PrjFileTB again.
+                    // reader. The radio change clears PrjFileTB, so it comes before the file name.
                     if ( File.Exists(cl) )
                     {
                         bool cand = cl.ToLower().EndsWith(".mdf") ;
@@ -239,10 +238,10 @@ namespace Ets2Plc
                         if ( cand ) {
                             prjFileGiven = true;
                             projFile = cl;
-                            PrjFileTB.Text = projFile;
                             if ( projFile.ToLower().EndsWith(".mdf") ) {
                                 EtsDBprjRB.Checked = true;
                             }
+                            PrjFileTB.Text = projFile;
                         }
                     }
                     break;
@@ -542,7 +541,8 @@ namespace Ets2Plc
         {
             if ( !CheckDiscrepancies() ) return;
             ListView.ListViewItemCollection lvic = ProjectLV.Items;
-            foreach ( ListViewItem lvi in lvic )
+            // moveRight removes from the list, so a copy of the rows is walked.
+            foreach ( ListViewItem lvi in new System.Collections.ArrayList(lvic) )
                 moveRight(lvi, -1);
             btnAllLeft.Enabled  = true;
             btnAllRight.Enabled   = false;
@@ -554,9 +554,8 @@ namespace Ets2Plc
         {
             if ( !CheckDiscrepancies() ) return;
             ListView.ListViewItemCollection lvic = ImportLV.Items;
-            // moveLeft removes from the collection being enumerated; this relies on how that
-            // enumerator tolerates removal.
-            foreach ( ListViewItem lvi in ImportLV.Items )
+            // moveLeft removes from the list, so a copy of the rows is walked.
+            foreach ( ListViewItem lvi in new System.Collections.ArrayList(lvic) )
                 moveLeft(lvi, -1);
             btnAllRight.Enabled   = true;
             btnAllLeft.Enabled  = false;
@@ -598,7 +597,7 @@ namespace Ets2Plc
             ProjectLV.Items.Clear();
             ImportLV.Items.Clear();
             
-            if ( !File.Exists(openFileDialog1.FileName) )
+            if ( !File.Exists(PrjFileTB.Text) )
             {
                 MessageBox.Show ( this, l10n.tx("MF_MSB_NOFILE"), l10n.tx("MF_MSB_WARN"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -1614,8 +1613,8 @@ namespace Ets2Plc
             case 1: // selected items
                 cic = (System.Collections.IEnumerable) ImportLV.SelectedItems;
                 break;
-            case 2: // all in imp
-                cic = (System.Collections.IEnumerable) ImportLV.Items;
+            case 2: // all in imp; a copy, since rows may be removed while it is walked
+                cic = new System.Collections.ArrayList(ImportLV.Items);
                 break;
             default:
                 return;
@@ -1663,6 +1662,8 @@ namespace Ets2Plc
                                 {
                                     if ( dlgR.DPTkeepFlags )
                                         lviPrj.SubItems[Col.FLAGS].Text = lvi.SubItems[Col.FLAGS].Text;
+                                    if ( dlgR.DPTkeepFlags ) // SaveToFile reads the flags from the Tag
+                                        lviPrj.SubItems[Col.FLAGS].Tag = lvi.SubItems[Col.FLAGS].Text;
                                     if ( dlgR.DPTkeepName )
                                         lviPrj.SubItems[Col.NAME].Tag = lvi.SubItems[Col.NAME].Text; // imp prj usr name
                                 }
@@ -1789,9 +1790,9 @@ namespace Ets2Plc
             // arrayDef holds the final array byte elements
 
             // add first line that declares and inits the array
-            ga_id = ImportLV.Items.Count;
-            // The table counts 4 bytes per Import row plus 4 header bytes; 10 rows give indexes
-            // 0..43. Rows skipped for an unknown DPT are still counted here.
+            ga_id = arrayDef.Count;
+            // The table counts 4 bytes per address written plus 4 header bytes; 10 addresses give
+            // indexes 0..43. Rows skipped for an unknown DPT are not counted.
             arrayDef.Insert(0, "    tab_knx: ARRAY [0.." + ((ga_id*4+4)-1).ToString("####") + "] OF BYTE := [");
             // follows 3 bytes of the config area
             arrayDef.Insert(1,	"        16#" + (((int)(highNUD.Value*16+ midNUD.Value)).ToString("X2")) + ", " +
