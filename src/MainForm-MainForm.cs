@@ -279,8 +279,11 @@ namespace Ets2Plc
             if ( outFileGiven )
             {
                 // The previous export is read after the project so that the comparison can remove
-                // rows that match exactly.
+                // rows that match exactly; the project is read again, as a comparison made while it
+                // loaded has already removed them.
                 ReadPreviousOutFile(outFile);
+                if ( ProjectCB.SelectedItem != null )
+                    ReadProjectGAList(ProjectCB.SelectedItem.ToString());
                 nDiscrepancies = ProjectLV.Items.Count > 0 ? ComparePrjAndPrevious() : 0;
                 CheckDiscrepancies();
             }
