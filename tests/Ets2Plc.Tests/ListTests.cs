@@ -9,17 +9,10 @@ namespace Ets2Plc.Tests
     /// </summary>
     public class ListTests
     {
-        static MainForm Loaded()
-        {
-            MainForm f = Ui.Open();
-            Ui.Enter(f, "PrjFileTB", Sample.Knxproj());
-            return f;
-        }
-
         [Fact]
         public void AllRightAndAllLeftMoveEveryRowWithItsName()
         {
-            using (MainForm f = Loaded())
+            using (MainForm f = Ui.OpenProject())
             {
                 Ui.Call(f, "btnAllRight_Click", null, null);
                 Assert.Empty(Ui.Left(f).Items);
@@ -36,7 +29,7 @@ namespace Ets2Plc.Tests
         [Fact]
         public void ColumnClickSortsAddressesAsNumbersThenReverses()
         {
-            using (MainForm f = Loaded())
+            using (MainForm f = Ui.OpenProject())
             {
                 ListView lv = Ui.Left(f);
                 Ui.Call(f, "LV_ColumnClick", lv, new ColumnClickEventArgs(2));
@@ -51,7 +44,7 @@ namespace Ets2Plc.Tests
         [Fact]
         public void InlineRenameStoresFixedNameEscAndEmptyKeepOld()
         {
-            using (MainForm f = Loaded())
+            using (MainForm f = Ui.OpenProject())
             {
                 Ui.Call(f, "btnAllRight_Click", null, null);
                 ListView lv = Ui.Right(f);
@@ -83,7 +76,7 @@ namespace Ets2Plc.Tests
         [Fact]
         public void EditFlagsShowsMixedBoxesAndOkWritesSelectedRows()
         {
-            using (MainForm f = Loaded())
+            using (MainForm f = Ui.OpenProject())
             {
                 Ui.Call(f, "btnAllRight_Click", null, null);
                 ListView lv = Ui.Right(f);

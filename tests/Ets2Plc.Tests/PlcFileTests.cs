@@ -12,8 +12,7 @@ namespace Ets2Plc.Tests
     {
         static MainForm Imported()
         {
-            MainForm f = Ui.Open();
-            Ui.Enter(f, "PrjFileTB", Sample.Knxproj());
+            MainForm f = Ui.OpenProject();
             using (new Answer())
                 Ui.Enter(f, "PlcFileTB", Sample.PlcFile());
             return f;
@@ -22,9 +21,8 @@ namespace Ets2Plc.Tests
         [Fact]
         public void ImportFillsRightListAndDeviceAddressAndMarksDifferences()
         {
-            using (MainForm f = Ui.Open())
+            using (MainForm f = Ui.OpenProject())
             {
-                Ui.Enter(f, "PrjFileTB", Sample.Knxproj());
                 using (Answer a = new Answer())
                 {
                     Ui.Enter(f, "PlcFileTB", Sample.PlcFile());
@@ -106,9 +104,8 @@ namespace Ets2Plc.Tests
         [Fact]
         public void ExportWritesDeclarationsCommentsAndTable()
         {
-            using (MainForm f = Ui.Open())
+            using (MainForm f = Ui.OpenProject())
             {
-                Ui.Enter(f, "PrjFileTB", Sample.Knxproj());
                 Ui.Call(f, "btnAllRight_Click", null, null);
                 string path = Path.Combine(Ui.Dir, "out.txt");
                 Ui.Get<TextBox>(f, "PlcFileTB").Text = path;

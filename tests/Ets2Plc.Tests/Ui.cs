@@ -39,6 +39,14 @@ namespace Ets2Plc.Tests
             return f;
         }
 
+        /// <summary>A shown MainForm that has read Sample.Knxproj as a typed path and Enter.</summary>
+        public static MainForm OpenProject()
+        {
+            MainForm f = Open();
+            Enter(f, "PrjFileTB", Sample.Knxproj());
+            return f;
+        }
+
         public static T Get<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BF).GetValue(o);
