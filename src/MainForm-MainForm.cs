@@ -1663,10 +1663,8 @@ namespace Ets2Plc
                                 ImportLV.Items.Remove(lvi);
                                 if ( lviPrj != null )
                                 {
-                                    if ( dlgR.DPTkeepFlags )
-                                        lviPrj.SubItems[Col.FLAGS].Text = lvi.SubItems[Col.FLAGS].Text;
                                     if ( dlgR.DPTkeepFlags ) // SaveToFile reads the flags from the Tag
-                                        lviPrj.SubItems[Col.FLAGS].Tag = lvi.SubItems[Col.FLAGS].Text;
+                                        lviPrj.SubItems[Col.FLAGS].Tag = lviPrj.SubItems[Col.FLAGS].Text = lvi.SubItems[Col.FLAGS].Text;
                                     if ( dlgR.DPTkeepName )
                                         lviPrj.SubItems[Col.NAME].Tag = lvi.SubItems[Col.NAME].Text; // imp prj usr name
                                 }

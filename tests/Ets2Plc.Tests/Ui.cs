@@ -95,7 +95,7 @@ namespace Ets2Plc.Tests
                 foreach (string n in names)
                 {
                     string[] p = n.Split(new[] { '=' }, 2);
-                    Control c = dlg.Controls.Find(p[0], true).Single();
+                    Control c = Find<Control>(dlg, p[0]);
                     if (p.Length > 1)
                         c.Text = p[1];
                     else
