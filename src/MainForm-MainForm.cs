@@ -1209,7 +1209,7 @@ namespace Ets2Plc
             dlgS.ShowDialog();
             if ( !string.IsNullOrEmpty(dlgS.newUsrName) )
             {
-                lvi.SubItems[Col.NAME].Text = dlgS.newUsrName;
+                lvi.SubItems[Col.NAME].Text = GroupAddress.FixName(dlgS.newUsrName);
             }
             if ( dlgS.acceptNewName && lviP!=null )
             {

@@ -51,9 +51,9 @@ namespace Ets2Plc.Tests
             using (MainForm f = Imported())
             {
                 ListViewItem name = Ui.Row(Ui.Right(f), "1/1/2"), dpt = Ui.Row(Ui.Right(f), "1/1/12");
-                using (new Answer(Ui.Press("btAcceptName", "tbUsrName=Dimmer_new", "btOK")))
+                using (new Answer(Ui.Press("btAcceptName", "tbUsrName=Dimmer new%", "btOK")))
                     Ui.Call(f, "showPrjName", name);
-                Assert.Equal("Dimmer_new|Dimmer value|", name.SubItems[2].Text + "|" + name.SubItems[2].Tag + "|" + name.SubItems[4].Text);
+                Assert.Equal("Dimmer_new_|Dimmer value|", name.SubItems[2].Text + "|" + name.SubItems[2].Tag + "|" + name.SubItems[4].Text);
 
                 using (new Answer(Ui.Press("btAcceptDPT", "tbUsrName=x", "btCancel")))
                     Ui.Call(f, "showPrjName", dpt);
