@@ -32,9 +32,9 @@ namespace Ets2Plc
                 string[] xsub = ((ListViewItem)x).SubItems[col].Text.Split(sep, StringSplitOptions.RemoveEmptyEntries);
                 string[] ysub = ((ListViewItem)y).SubItems[col].Text.Split(sep, StringSplitOptions.RemoveEmptyEntries);
                 returnVal = 0;
-                // Loop runs over x's parts only; equal leading parts give 0, so "1/2" and "1/2/3"
-                // compare equal. Non-numeric parts make int.Parse throw.
-                for (int h = 0; h <= xsub.GetUpperBound(0); h++)
+                // Loop runs over the parts both have; equal leading parts give 0, so "1/2" and
+                // "1/2/3" compare equal. Non-numeric parts make int.Parse throw.
+                for (int h = 0; h <= xsub.GetUpperBound(0) && h <= ysub.GetUpperBound(0); h++)
                 {
                     if (int.Parse(xsub[h]) > int.Parse(ysub[h]))
                     {

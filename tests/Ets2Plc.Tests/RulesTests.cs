@@ -78,6 +78,7 @@ namespace Ets2Plc.Tests
             Assert.Equal(-1, new ListViewItemComparer(0, SortOrder.Descending).Compare(a, b));
             Assert.Equal(1, new ListViewItemComparer(1, SortOrder.Ascending).Compare(a, b));
             Assert.Equal(0, new ListViewItemComparer().Compare(new ListViewItem("1/2"), new ListViewItem("1/2/3")));
+            Assert.Equal(0, new ListViewItemComparer().Compare(new ListViewItem("1/2/3"), new ListViewItem("1/2")));
         }
 
         [Fact]
