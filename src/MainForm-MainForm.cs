@@ -825,6 +825,9 @@ namespace Ets2Plc
             // The payload is the SelectedItems collection of the source list, which is given to
             // DoDragDrop as is.
             ListView.SelectedListViewItemCollection slvic = (ListView.SelectedListViewItemCollection) e.Data.GetData(typeof(ListView.SelectedListViewItemCollection));
+            // Only rows dragged from the Import list are taken; rows of this list or data from
+            // outside the program are ignored.
+            if ( slvic == null || slvic == ProjectLV.SelectedItems ) return;
             btnLeft.Enabled  = false;
             if ( hti.Item!=null && hti.Item.Index >= 0 )
             {
@@ -867,7 +870,7 @@ namespace Ets2Plc
             btnRight.Enabled = false;
             moveRight(lvi, -1);
             btnAllLeft.Enabled  = true;
-            btnAllRight.Enabled = ImportLV.Items.Count>0;
+            btnAllRight.Enabled = ProjectLV.Items.Count>0;
             btnExport.Enabled   = ValidateAllReadyToConfigure()==0;
         } // ProjectLV_MouseDoubleClick
 
@@ -889,6 +892,7 @@ namespace Ets2Plc
             Point targetPoint 		= ImportLV.PointToClient(new Point(e.X, e.Y));
             ListViewHitTestInfo hti = ImportLV.HitTest(targetPoint);
             ListView.SelectedListViewItemCollection slvic = (ListView.SelectedListViewItemCollection) e.Data.GetData(typeof(ListView.SelectedListViewItemCollection));
+            if ( slvic == null || slvic == ImportLV.SelectedItems ) return;
             btnRight.Enabled  = false;
             if ( hti.Item!=null && hti.Item.Index >= 0 )
             {
@@ -909,7 +913,7 @@ namespace Ets2Plc
                 }
                 btnAllLeft.Enabled  = true;
             }
-            btnAllRight.Enabled  = ImportLV.Items.Count>0;
+            btnAllRight.Enabled  = ProjectLV.Items.Count>0;
             btnExport.Enabled 	 = ValidateAllReadyToConfigure()==0;
         }
 

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -23,6 +24,33 @@ namespace Ets2Plc.Tests
                 Assert.Empty(Ui.Right(f).Items);
                 Assert.Equal(new[] { "1/1/1|Light kitchen", "1/1/2|Dimmer value", "1/1/4|Message text", "1/1/12|Temp living" },
                              Ui.Rows(Ui.Left(f), 0, 2));
+            }
+        }
+
+        [Fact]
+        public void DragAndDropMovesRowsOnlyFromTheOtherList()
+        {
+            using (MainForm f = Ui.OpenProject())
+            {
+                ListView left = Ui.Left(f), right = Ui.Right(f);
+                void Drop(ListView lv, DataObject data)
+                {
+                    Point p = lv.PointToScreen(new Point(5, lv.Height - 5)); // below the last row
+                    Ui.Call(f, lv.Name + "_DragDrop", lv, new DragEventArgs(data, 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
+                }
+                left.Items[0].Selected = true;
+                // A drop on the list the rows came from, or of a file from outside, changes nothing.
+                Drop(left, new DataObject(left.SelectedItems));
+                Drop(left, new DataObject(DataFormats.FileDrop, new[] { "a.txt" }));
+                Drop(right, new DataObject(DataFormats.FileDrop, new[] { "a.txt" }));
+                Assert.Equal(new[] { "1/1/1|Light kitchen", "1/1/2|Dimmer value", "1/1/4|Message text", "1/1/12|Temp living" }, Ui.Rows(left, 0, 2));
+                Assert.Empty(right.Items);
+
+                Drop(right, new DataObject(left.SelectedItems));
+                right.Items[0].Selected = true;
+                Drop(right, new DataObject(right.SelectedItems));
+                Assert.Equal(new[] { "1/1/1|Light_kitchen_1_1_1" }, Ui.Rows(right, 0, 2));
+                Assert.Equal(3, left.Items.Count);
             }
         }
 
