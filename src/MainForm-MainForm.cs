@@ -404,7 +404,7 @@ namespace Ets2Plc
             }
             } while ( !endft );
 
-            btnExport.Enabled = ValidateAllReadyToConfigure()==0;
+            btnExport.Enabled = ValidateAllReadyToConfigure()==0 && nDiscrepancies==0;
         }
 
         private void btnExport_Click(object sender, EventArgs e)

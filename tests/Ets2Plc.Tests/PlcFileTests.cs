@@ -42,6 +42,13 @@ namespace Ets2Plc.Tests
                 Assert.Equal(4, lv.Items.Count);
                 Assert.True(Ui.Get<Button>(f, "btnSolve").Enabled);
                 Assert.False(Ui.Get<Button>(f, "btnExport").Enabled);
+
+                // Chosen with "PLC file..." and Yes, the file is imported the same way.
+                Ui.Get<SaveFileDialog>(f, "saveFileDialog1").FileName = Sample.PlcFile();
+                using (new Answer(Ui.Press("Save"), Ui.Press("Yes")) { Every = true })
+                    Ui.Call(f, "btnPlcFile_Click", null, null);
+                Assert.Equal(new[] { "", "NAME", "DPT", "DEL" }, Ui.Rows(lv, 4));
+                Assert.False(Ui.Get<Button>(f, "btnExport").Enabled);
             }
         }
 

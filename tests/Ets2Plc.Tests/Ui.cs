@@ -86,7 +86,7 @@ namespace Ets2Plc.Tests
 
         /// <summary>
         /// A step for Answer: clicks the named controls of the dialog in turn; "name=text" sets a
-        /// text instead.
+        /// text instead. A control without a name, as in a message box, is found by its text.
         /// </summary>
         public static Action<Form> Press(params string[] names)
         {
@@ -95,7 +95,7 @@ namespace Ets2Plc.Tests
                 foreach (string n in names)
                 {
                     string[] p = n.Split(new[] { '=' }, 2);
-                    Control c = Find<Control>(dlg, p[0]);
+                    Control c = dlg.Controls.Find(p[0], true).SingleOrDefault() ?? dlg.Controls.Cast<Control>().First(x => x.Text == p[0]);
                     if (p.Length > 1)
                         c.Text = p[1];
                     else
@@ -128,7 +128,7 @@ namespace Ets2Plc.Tests
                 Form dlg = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && !(x is MainForm) && !(x is dlgWait));
                 if (dlg == null || (Patient && dlg != seen)) { seen = dlg; return; }
                 Titles.Add(dlg.GetType().Name + ":" + dlg.Text);
-                if (steps.Count > 0 && !dlg.GetType().Namespace.StartsWith("System"))
+                if (steps.Count > 0 && (Every || !dlg.GetType().Namespace.StartsWith("System")))
                     steps.Dequeue()(dlg);
                 else
                     dlg.Close();
@@ -137,6 +137,8 @@ namespace Ets2Plc.Tests
         }
 
         public int Interval { set { timer.Interval = value; } }
+        /// <summary>Steps answer message boxes and file dialogs too.</summary>
+        public bool Every;
         /// <summary>Acts only on a dialog that was already open at the previous tick.</summary>
         public bool Patient;
         Form seen;
