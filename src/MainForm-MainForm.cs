@@ -69,6 +69,7 @@ namespace Ets2Plc
 
         // command line parameters
         public bool exeFileGiven   { get; private set; } // to launch ETS if not running
+        string exeFile = "";                             // the ETS executable given with -e
         public bool prjFileGiven   { get; private set; } // to read project file on startup
         public bool outFileGiven   { get; private set; } // to process and exit immediately
 
@@ -137,15 +138,17 @@ namespace Ets2Plc
 	        strArgs += " -c\"" + l10n.cfgFileName + "\"" ;
 	     if (!string.IsNullOrEmpty(l10n.languageCode))
 	        strArgs += " -l\"" + l10n.languageCode + "\"" ;
-          // A second "-e" is added when the reader asks for the ETS restart as well.
+          // The ETS executable given with -e is passed on when the reader asks for the ETS
+          // restart as well.
           if (((ETSDBProject.restartEventArgs)e).restartETS)
-	        strArgs += " -e";
+	        strArgs += " -e\"" + exeFile + "\"";
 
 	     p.Arguments	      = strArgs;
 	     // The "runas" verb asks Windows for elevation; if the user declines, Process.Start throws
-	     // before Application.Exit runs.
+	     // and this instance goes on.
 	     p.Verb			      = "runas"; // indicates to elevate privileges
-	     Process.Start(p);
+	     try { Process.Start(p); }
+	     catch (System.ComponentModel.Win32Exception) { return; }
 	     Application.Exit();
         } // handleRestart
 
@@ -208,6 +211,7 @@ namespace Ets2Plc
                     if (File.Exists(cl))
                     {
                         exeFileGiven = true;
+                        exeFile = cl;
                         EtsDBprjRB.Checked = true;
                         ((ETSDBProject)PrjRep).forceETSstart = true;
                     }
