@@ -67,6 +67,8 @@ namespace Ets2Plc
             {
                 if ((res = ExtractFromZip(ETSDataFileName)) != 0)
                 {
+                    // The work folder was emptied, so no earlier file may skip its extract.
+                    ETSprojFilename = null;
                     wait.Close();
                     return res;
                 }
