@@ -229,9 +229,8 @@ namespace DBTest
                 s_StackTrace = io_E.StackTrace + "\n" + s_StackTrace;
             }
 
-            // The message of the innermost exception is written, followed by the collected traces
-            // a second time.
-            s_StackTrace = s_StackTrace + "'" + io_E.Message + "' exception thrown\n" + s_StackTrace;
+            // The message of the innermost exception is written, followed by the collected traces.
+            s_StackTrace = "'" + io_E.Message + "' exception thrown\n" + s_StackTrace;
 
             // AppendText creates the file if it does not exist; an exception here reaches the
             // caller and nothing is logged.
