@@ -9,7 +9,7 @@ namespace Ets2Plc
     public partial class MainForm : Form
     {
         /// <summary>
-        /// The names and types declared below are the ones MainForm-MainForm.cs uses; Col indexes
+        /// The names and types declared below are the ones MainForm.cs uses; Col indexes
         /// rely on the column order set up in InitializeComponent.
         /// </summary>
         private System.Windows.Forms.Button btnETSProj;
