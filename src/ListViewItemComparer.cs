@@ -14,7 +14,7 @@ namespace Ets2Plc
         private SortOrder order;
         public ListViewItemComparer()
         {
-            col = 0;
+            col = MainForm.Col.GA;
             order = SortOrder.Ascending;
         }
         public ListViewItemComparer(int column, SortOrder order)
@@ -26,7 +26,7 @@ namespace Ets2Plc
         {
             // Overwritten on both branches before use.
             int returnVal = -1;
-            if (col == 0)
+            if (col == MainForm.Col.GA)
             {
                 char[] sep = { '/' };
                 string[] xsub = ((ListViewItem)x).SubItems[col].Text.Split(sep, StringSplitOptions.RemoveEmptyEntries);

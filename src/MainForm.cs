@@ -492,7 +492,7 @@ namespace Ets2Plc
             // Compares the formatted address in column 0; returns null when no project row
             // matches.
             foreach ( ListViewItem lvi in ProjectLV.Items )
-                if ( lvi.SubItems[0].Text == sga ) {
+                if ( lvi.SubItems[Col.GA].Text == sga ) {
                     return lvi;
                 }
 
@@ -506,7 +506,7 @@ namespace Ets2Plc
         /// </summary>
         private ListViewItem findMatchingPrjEntry (ListViewItem lvi)
         {
-            return findPrjEntryByGA(lvi.SubItems[0].Text);
+            return findPrjEntryByGA(lvi.SubItems[Col.GA].Text);
         } // findMatchingPrjEntry
 
 		
@@ -762,9 +762,9 @@ namespace Ets2Plc
             // The name column takes the width left after the fixed columns: 150 px in the project
             // list and 255 px in the Import list.
             if ( (ListView)sender == ProjectLV ) // width of address + flag + dataType
-                ((ListView)sender).Columns[2].Width = ((ListView)sender).Width -150;
+                ((ListView)sender).Columns[Col.NAME].Width = ((ListView)sender).Width -150;
             else // width of adddress + flags
-                ((ListView)sender).Columns[2].Width = ((ListView)sender).Width -255;
+                ((ListView)sender).Columns[Col.NAME].Width = ((ListView)sender).Width -255;
         }
 
         // sort listview by column index in both ascending or descending order
@@ -1143,7 +1143,7 @@ namespace Ets2Plc
                 ImportLV.Items.Add ( lvi );
                 // An appended row triggers a re-sort by address in ascending order; an insert at a
                 // drop position keeps the order the user chose.
-                LV_Sort(ImportLV, 0, ref prevImpSortCol, SortOrder.Ascending);
+                LV_Sort(ImportLV, Col.GA, ref prevImpSortCol, SortOrder.Ascending);
             }
             else
                 ImportLV.Items.Insert ( idx, lvi );
@@ -1155,7 +1155,7 @@ namespace Ets2Plc
             SwapNames(lvi);
             if ( idx<0 ) {
                 ProjectLV.Items.Add ( lvi ) ;
-                LV_Sort(ProjectLV, 0, ref prevPrjSortCol, SortOrder.Ascending);
+                LV_Sort(ProjectLV, Col.GA, ref prevPrjSortCol, SortOrder.Ascending);
             } else {
                 ProjectLV.Items.Insert ( idx, lvi ) ;
             }
@@ -1478,12 +1478,12 @@ namespace Ets2Plc
         // sets the color in background and subitems
         private void setItemColor(ListViewItem lvi)
         {
-            // The error code in column 4 chooses the highlight color; only the address, name and
+            // The error code in the ERR column chooses the highlight color; only the address, name and
             // error cells get colored.
             var subItem = lvi.SubItems[Col.NAME];
             var focusFont = new Font(subItem.Font, FontStyle.Bold);
             Color ecol;
-            switch ( lvi.SubItems[4].Text ) 
+            switch ( lvi.SubItems[Col.ERR].Text ) 
             {
             case "NAME":
                 // Per-subitem back colors apply only while UseItemStyleForSubItems is false.
