@@ -43,28 +43,28 @@ namespace Ets2Plc
 		}
 		
 		public bool Communication {
-			get { return fget(0); }
-			set { fset(value, 0); }
+			get { return fget(GAF.C); }
+			set { fset(value, GAF.C); }
 		}
 		
 		public bool Read {
-			get { return fget(1); }
-			set { fset(value, 1); }
+			get { return fget(GAF.R); }
+			set { fset(value, GAF.R); }
 		}
 		
 		public bool Write {
-			get { return fget(2); }
-			set { fset(value, 2); }
+			get { return fget(GAF.W); }
+			set { fset(value, GAF.W); }
 		}
 		
 		public bool Transmission {
-			get { return fget(3); }
-			set { fset(value, 3); }
+			get { return fget(GAF.T); }
+			set { fset(value, GAF.T); }
 		}
 		
 		public bool Update {
-			get { return fget(4); }
-			set { fset(value, 4); }
+			get { return fget(GAF.U); }
+			set { fset(value, GAF.U); }
 		}
 		public bool getFlag(int num)
 		{

@@ -26,11 +26,11 @@ namespace Ets2Plc
             localizeCaptions(l10n);
             
             chb=new CheckBox[5];
-            chb[0]=cbComm;
-            chb[1]=cbRead;
-            chb[2]=cbWrite;
-            chb[3]=cbTransmit;
-            chb[4]=cbUpdate;
+            chb[GAF.C]=cbComm;
+            chb[GAF.R]=cbRead;
+            chb[GAF.W]=cbWrite;
+            chb[GAF.T]=cbTransmit;
+            chb[GAF.U]=cbUpdate;
             EventHandler ClickHandle = new EventHandler(CbClick);
             for (int i=0;i<5;i++)
             {
@@ -143,11 +143,11 @@ namespace Ets2Plc
         /// </summary>
         void BtDefaultsClick(object sender, EventArgs e)
         {
-            chb[0].CheckState=CheckState.Checked;
-            chb[1].CheckState=CheckState.Unchecked;
-            chb[2].CheckState=CheckState.Checked;
-            chb[3].CheckState=CheckState.Checked;
-            chb[4].CheckState=CheckState.Checked;
+            chb[GAF.C].CheckState=CheckState.Checked;
+            chb[GAF.R].CheckState=CheckState.Unchecked;
+            chb[GAF.W].CheckState=CheckState.Checked;
+            chb[GAF.T].CheckState=CheckState.Checked;
+            chb[GAF.U].CheckState=CheckState.Checked;
         }
         
         void CbClick(object sender, EventArgs e)
