@@ -158,10 +158,7 @@ namespace Ets2Plc
         /// </summary>
         private void getVersion (out string vers, out string buildDate)
         {
-            Assembly myassy	 = Assembly.GetExecutingAssembly();
-            AssemblyName name	= myassy.GetName();
-          Version vn 		= name.Version;
-          string strV		= vn.ToString();
+          string strV		= Assembly.GetExecutingAssembly().GetName().Version.ToString();
           vers			    = "v" + strV;
 
           // The third version field counts days from 2000-01-01; for example a build number of
@@ -325,8 +322,7 @@ namespace Ets2Plc
             }
             if ( openFileDialog1.ShowDialog(this) == DialogResult.OK )
             {
-                string fname;
-                fname = openFileDialog1.FileName;
+                string fname = openFileDialog1.FileName;
                 if ( !File.Exists(fname) )
                 {
                     MessageBox.Show ( this, l10n.tx("MF_MSB_NOFILE"), l10n.tx("MF_MSB_WARN"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -687,7 +683,6 @@ namespace Ets2Plc
                 if ( !string.IsNullOrEmpty(editTB.Text.Trim()) )
                 {
                     currentSB.Text = GroupAddress.FixName(editTB.Text);
-                    int sbX = currentItem.SubItems.IndexOf(currentSB);
                 }
             }
             else
@@ -761,7 +756,7 @@ namespace Ets2Plc
         {
             // The name column takes the width left after the fixed columns: 150 px in the project
             // list and 255 px in the Import list.
-            if ( (ListView)sender == ProjectLV ) // width of address + flag + dataType
+            if ( sender == ProjectLV ) // width of address + flag + dataType
                 ((ListView)sender).Columns[Col.NAME].Width = ((ListView)sender).Width -150;
             else // width of adddress + flags
                 ((ListView)sender).Columns[Col.NAME].Width = ((ListView)sender).Width -255;
@@ -770,7 +765,7 @@ namespace Ets2Plc
         // sort listview by column index in both ascending or descending order
         private void LV_ColumnClick(object sender, ColumnClickEventArgs e)
         {
-            if ( (ListView)sender == ProjectLV )
+            if ( sender == ProjectLV )
                 LV_Sort ( ProjectLV, e.Column, ref prevPrjSortCol );
             else
                 LV_Sort ( ImportLV, e.Column, ref prevImpSortCol );
@@ -802,7 +797,7 @@ namespace Ets2Plc
         // enables "move" buttons only if focus is in the transmitting list view
         private void  LV_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
         {
-            if ( (ListView)sender == ProjectLV )
+            if ( sender == ProjectLV )
                 btnRight.Enabled = ProjectLV.SelectedItems.Count > 0 && nDiscrepancies==0;
             else
                 btnLeft.Enabled = ImportLV.SelectedItems.Count > 0 && nDiscrepancies==0;
@@ -835,22 +830,19 @@ namespace Ets2Plc
             btnLeft.Enabled  = false;
             if ( hti.Item!=null && hti.Item.Index >= 0 )
             {
-                foreach ( var lvi in slvic )
+                foreach ( ListViewItem lvi in slvic )
                 {
-                    ListViewItem lvi1 = (ListViewItem) lvi;
                     // Each row is inserted at the same hit index, so later rows come before
                     // earlier ones.
-                    int i = hti.Item.Index;
-                    moveLeft(lvi1, i);
+                    moveLeft(lvi, hti.Item.Index);
                 }
                 btnAllRight.Enabled  = true;
             }
             else if ( hti.Item==null)
             {
-                foreach ( var lvi in slvic )
+                foreach ( ListViewItem lvi in slvic )
                 {
-                    ListViewItem lvi1 = (ListViewItem) lvi;
-                    moveLeft(lvi1, -1);
+                    moveLeft(lvi, -1);
                 }
                 btnAllRight.Enabled  = true;
             }
@@ -900,20 +892,17 @@ namespace Ets2Plc
             btnRight.Enabled  = false;
             if ( hti.Item!=null && hti.Item.Index >= 0 )
             {
-                foreach ( var lvi in slvic )
+                foreach ( ListViewItem lvi in slvic )
                 {
-                    ListViewItem lvi1 = (ListViewItem) lvi;
-                    int i = hti.Item.Index;
-                    moveRight(lvi1, i);
+                    moveRight(lvi, hti.Item.Index);
                 }
                 btnAllLeft.Enabled  = true;
             }
             else if ( hti.Item==null)
             {
-                foreach ( var lvi in slvic )
+                foreach ( ListViewItem lvi in slvic )
                 {
-                    ListViewItem lvi1 = (ListViewItem) lvi;
-                    moveRight(lvi1, -1);
+                    moveRight(lvi, -1);
                 }
                 btnAllLeft.Enabled  = true;
             }
@@ -957,9 +946,7 @@ namespace Ets2Plc
             {
             case Col.NAME:
                 // The 2 px offset keeps the textbox inside the cell border.
-                int x = currentSB.Bounds.Left + 2;
-                int width = currentSB.Bounds.Width;
-                editTB.SetBounds( x, currentSB.Bounds.Top, width, currentSB.Bounds.Height);
+                editTB.SetBounds( currentSB.Bounds.Left + 2, currentSB.Bounds.Top, currentSB.Bounds.Width, currentSB.Bounds.Height);
                 editTB.Text = currentSB.Text;
                 editTB.Show();
                 editTB.BringToFront();
@@ -1170,28 +1157,25 @@ namespace Ets2Plc
             // spot values that differ among rows.
             dlgFlags flags = new dlgFlags (l10n);
             GAFlags gaflags= new GAFlags();
-            ListViewItem slvi1;
-            foreach ( var slvi in ImportLV.SelectedItems )
+            foreach ( ListViewItem slvi in ImportLV.SelectedItems )
             {
-                slvi1 = (ListViewItem) slvi;
-                gaflags.setFlags ( slvi1.SubItems[Col.FLAGS].Text );
+                gaflags.setFlags ( slvi.SubItems[Col.FLAGS].Text );
                 flags.addState(gaflags);
             }
             flags.addState(gaflags);
             flags.ShowDialog();
             if ( flags.valid )
             {
-                foreach ( var slvi in ImportLV.SelectedItems )
+                foreach ( ListViewItem slvi in ImportLV.SelectedItems )
                 {
-                    slvi1 = (ListViewItem) slvi;
-                    gaflags.setFlags ( slvi1.SubItems[Col.FLAGS].Text );
+                    gaflags.setFlags ( slvi.SubItems[Col.FLAGS].Text );
                     for ( int i=0; i<5; i++ )
                         if ( flags.result[i] < 2 )
                             gaflags.setFlag(i, flags.result[i]==1);
-                    slvi1.SubItems[Col.FLAGS].Text = gaflags.ToString();
+                    slvi.SubItems[Col.FLAGS].Text = gaflags.ToString();
                     // The Tag is the flag string that SaveToFile reads, so edits only reach the
                     // export through this copy.
-                    slvi1.SubItems[Col.FLAGS].Tag = slvi1.SubItems[Col.FLAGS].Text; // used to revert changes
+                    slvi.SubItems[Col.FLAGS].Tag = slvi.SubItems[Col.FLAGS].Text; // used to revert changes
                 }
             }
         } // EditFlags
@@ -1300,8 +1284,7 @@ namespace Ets2Plc
                 // The name sits between the four-space indent and " AT" before '%'; for "    Lamp
                 // AT%MX0.0:BOOL" '%' is at 11 and the length is 4.
                 ga.UserDefName = oLine.Substring( 4, oLine.IndexOf('%')-7 );
-                idx = 0;
-                idx = oLine.IndexOf("(*", idx);
+                idx = oLine.IndexOf("(*");
                 if ( idx < 0 ) throw new ArgumentOutOfRangeException();
                 // The first comment holds five flag characters, written there by SaveToFile.
                 ga.Flags.setFlags( oLine.Substring( idx + 3, 5) );
@@ -1350,8 +1333,7 @@ namespace Ets2Plc
             // Lines without this marker return -2 and leave PLCadr unchanged.
             if ( !oLine.Contains("KNX device address") ) return -2;
             try {
-                holder = 0;
-                holder = oLine.IndexOf('#', holder);
+                holder = oLine.IndexOf('#');
                 if ( holder < 0 ) throw new ArgumentOutOfRangeException();
                 holder += 1;
                 rtn    = Convert.ToInt32(oLine.Substring(holder, 2), 16);
@@ -1558,12 +1540,12 @@ namespace Ets2Plc
             // support single entry comparison
             if ( lviP!=null || (lvi!=null && (lviP = findMatchingPrjEntry(lvi))!=null) ) {
                 mprj = new List<ListViewItem>(1);
-                ((List<ListViewItem>) mprj).Add( (ListViewItem) findMatchingPrjEntry(lvi) );
+                ((List<ListViewItem>) mprj).Add( findMatchingPrjEntry(lvi) );
             } else
                 mprj = ProjectLV.Items;
             if ( lvi!=null ) {
                 mlvi = new List<ListViewItem>(1);
-                ((List<ListViewItem>) mlvi).Add( (ListViewItem) lvi );
+                ((List<ListViewItem>) mlvi).Add( lvi );
             } else
                 mlvi = ImportLV.Items;
             foreach ( ListViewItem importlvi in mlvi )
@@ -1612,7 +1594,7 @@ namespace Ets2Plc
         {
             dlgCorrection dlgR = new dlgCorrection(l10n);
             string subErr;
-            ListViewItem lvi, lviPrj;
+            ListViewItem lviPrj;
             System.Collections.IEnumerable cic;
             // 0 fixes the clicked row, 1 the selected rows and 2 all Import rows; other values do
             // nothing.
@@ -1622,7 +1604,7 @@ namespace Ets2Plc
                 ((List<ListViewItem>)cic).Add(currentItem);
                 break;
             case 1: // selected items
-                cic = (System.Collections.IEnumerable) ImportLV.SelectedItems;
+                cic = ImportLV.SelectedItems;
                 break;
             case 2: // all in imp; a copy, since rows may be removed while it is walked
                 cic = new System.Collections.ArrayList(ImportLV.Items);
@@ -1633,9 +1615,8 @@ namespace Ets2Plc
 
             // The dialog opens only the sections for error kinds present in the chosen rows.
             bool bDPT=false, bNAME=false, bDEL=false;
-            foreach ( var sitem in cic)
+            foreach ( ListViewItem lvi in cic)
             {
-                lvi = (ListViewItem) sitem;
                 subErr = lvi.SubItems[Col.ERR].Text;
                 switch ( subErr )
                 {
@@ -1653,9 +1634,8 @@ namespace Ets2Plc
             dlgR.enablePanes(bDPT, bNAME, bDEL);
             dlgR.ShowDialog();
             if ( !dlgR.valid ) return;
-            foreach ( var sitem in cic)
+            foreach ( ListViewItem lvi in cic)
             {
-                lvi = (ListViewItem) sitem;
                 lviPrj = findMatchingPrjEntry(lvi);
                 subErr = lvi.SubItems[Col.ERR].Text;
                 if ( !string.IsNullOrEmpty(subErr) )
