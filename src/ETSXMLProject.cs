@@ -12,8 +12,6 @@ namespace Ets2Plc
     /// </summary>
     public class ETSXMLProject : ETSProject
     {
-        private List<GroupAddress> __gaList;
-
         private l10nRepository l10n;
         private List<COInstanceRef> coList = new List<COInstanceRef>();
 
@@ -28,7 +26,7 @@ namespace Ets2Plc
         public string projectName { get; set; }
         public int numGroupLevels { get; set; }
         public string ETSprojFilename { get; set; }
-        public List<GroupAddress> gaList { get { return __gaList; } set { __gaList = value; } }
+        public List<GroupAddress> gaList { get; set; }
 
         public void Clear()
         {
@@ -109,27 +107,23 @@ namespace Ets2Plc
         public int ProcessKNXprojFile(String prjFolder)
         {
             string[] configLst;
-            string prjPath;
 
             // Group addresses must be read first: ReadDeviceData only updates objects already
             // attached to entries in gaList.
             string[] folderLst = Directory.GetDirectories(prjFolder, "P-*");
             foreach (string folderName in folderLst)
             {
-                prjPath = folderName;
-
                 // Read group addresses from the configured project
-                ReadGroupAddresses(prjPath);
+                ReadGroupAddresses(folderName);
             }
 
             
             folderLst = Directory.GetDirectories(prjFolder, "M-*");
             foreach(string folderName in folderLst)
             {            
-                prjPath = folderName;
                 // Picks files in the M-* folder whose name starts with the folder name, e.g.
                 // folder "M-0083" matches "M-0083_A-...xml".
-                configLst = Directory.GetFiles(folderName, Path.GetFileName(prjPath) + "*");
+                configLst = Directory.GetFiles(folderName, Path.GetFileName(folderName) + "*");
                 foreach (string cfgName in configLst)
                 {
                         ReadDeviceData(cfgName);
@@ -142,7 +136,7 @@ namespace Ets2Plc
         private int ExtractFromZip(string fname)
         {
             string tempFolder;
-            String xmlProjPath = "";
+            String errMsg = "";
 
             // GetEnvironmentVariable returns null when unset; unset and empty are both reported.
             tempFolder = System.Environment.GetEnvironmentVariable("temp");
@@ -189,10 +183,10 @@ namespace Ets2Plc
             }
             catch (Exception ex)
             {
-                xmlProjPath = "\n"+ex.Message;
+                errMsg = "\n"+ex.Message;
                 if (ex.InnerException != null)
-                    xmlProjPath +="\n" + ex.InnerException.Message;
-                System.Windows.Forms.MessageBox.Show("ETS project has wrong format\n\nException caught: " + xmlProjPath + "\n\nStack:\n" + ex.StackTrace, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    errMsg +="\n" + ex.InnerException.Message;
+                System.Windows.Forms.MessageBox.Show("ETS project has wrong format\n\nException caught: " + errMsg + "\n\nStack:\n" + ex.StackTrace, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return -3;
             }
             return 0;
@@ -443,9 +437,9 @@ namespace Ets2Plc
         /// Returns the default when the node or attribute is absent, so callers compare against ""
         /// instead of null.
         /// </summary>
-        String ReadAttribute(XmlNode node, String attribute, string dafault = "")
+        String ReadAttribute(XmlNode node, String attribute, string defaultValue = "")
         {
-            return node == null ? dafault : (node.Attributes[attribute] == null ? dafault : node.Attributes[attribute].InnerText);
+            return node == null ? defaultValue : (node.Attributes[attribute] == null ? defaultValue : node.Attributes[attribute].InnerText);
         }
         /// <summary>
         /// Fills each linked object's data point type from a device file, then copies a type onto
@@ -474,9 +468,7 @@ namespace Ets2Plc
                         reader.Close();
                     return -2;
                 }
-                string dt, height, coId;
-                GroupAddress ga = null;
-                COInstanceRef  co = null;
+                string dt, objSize, coId;
 
                 foreach (XmlNode node0 in xml_top.ChildNodes)
                 {
@@ -510,14 +502,12 @@ namespace Ets2Plc
                                                 if (node6.Name != "ComObject")
                                                     continue;
                                                 dt = ReadAttribute(node6, "DatapointType");
-                                                height = ReadAttribute(node6, "ObjectSize");
+                                                objSize = ReadAttribute(node6, "ObjectSize");
                                                 coId = ReadAttribute(node6, "Id");
-                                                foreach (GroupAddress ga0 in gaList)
+                                                foreach (GroupAddress ga in gaList)
                                                 {
-                                                    ga = ga0;
-                                                    foreach (COInstanceRef co0 in ga.GAInstances)
+                                                    foreach (COInstanceRef co in ga.GAInstances)
                                                     {
-                                                        co = co0;
                                                         // A,B-device and A,P device differ, e.g. BE-00084483_O16
                                                         //                                  or BE-00084483_O12_1
                                                         //                                  or BE-00772D03_PB-6_O2_O3
@@ -533,13 +523,13 @@ namespace Ets2Plc
                                                                 }
                                                             }
                                                             else
-                                                                if (height != "")
+                                                                if (objSize != "")
                                                                 {
                                                                     // With only a size known, a specific "DPST" type
                                                                     // already set is kept; anything else is replaced by
                                                                     // the size's candidate list.
                                                                     if (!co.Dpt.StartsWith("DPST"))
-                                                                        co.Dpt = ConvertDpt(height);
+                                                                        co.Dpt = ConvertDpt(objSize);
                                                                 }
                                                         }
                                                     }
@@ -554,14 +544,12 @@ namespace Ets2Plc
                                                 if (node6.Name != "ComObjectRef")
                                                     continue;
                                                 dt = ReadAttribute(node6, "DatapointType");
-                                                height = ReadAttribute(node6, "ObjectSize");
+                                                objSize = ReadAttribute(node6, "ObjectSize");
                                                 coId = ReadAttribute(node6, "Id");
-                                                foreach (GroupAddress ga0 in gaList)
+                                                foreach (GroupAddress ga in gaList)
                                                 {
-                                                    ga = ga0;
-                                                    foreach (COInstanceRef co0 in ga.GAInstances)
+                                                    foreach (COInstanceRef co in ga.GAInstances)
                                                     {
-                                                        co = co0;
                                                         // Refs match exactly and their type always wins over
                                                         // one already set, unlike the table above, which
                                                         // only fills empty ones.
@@ -572,10 +560,10 @@ namespace Ets2Plc
                                                                 co.Dpt = dt;
                                                             }
                                                             else
-                                                                if (height != "")
+                                                                if (objSize != "")
                                                                 {
                                                                     if (!co.Dpt.StartsWith("DPST"))
-                                                                        co.Dpt = ConvertDpt(height);
+                                                                        co.Dpt = ConvertDpt(objSize);
                                                                 }
                                                         }
                                                     }
@@ -589,12 +577,10 @@ namespace Ets2Plc
                     }
                 }
                 // synchronize ga's dpt with coList's dpt 
-                foreach (GroupAddress ga0 in gaList)
+                foreach (GroupAddress ga in gaList)
                 {
-                    ga = ga0;
-                    foreach (COInstanceRef co0 in ga.GAInstances)
+                    foreach (COInstanceRef co in ga.GAInstances)
                     {
-                        co = co0;
                         if (string.IsNullOrEmpty(co.Dpt))
                             continue;
                         if (string.IsNullOrEmpty(ga.Dpt))
