@@ -20,9 +20,9 @@ namespace Ets2Plc
 			Transmission = true;
 			Update = true;
 		}
-		public GAFlags(string ff)
+		public GAFlags(string flags)
 		{
-			setFlags(ff);
+			setFlags(flags);
 		}
 		private bool fget(int num)
 		{
@@ -34,11 +34,11 @@ namespace Ets2Plc
 			if (num < 0 || num > 7) return;
 			if (v)
 			{
-				_flags = (byte)((_flags | (byte)(1 << num)));
+				_flags = (byte)(_flags | (1 << num));
 			}
 			else
 			{
-				_flags = (byte)((_flags & (byte)(~(1 << num) & 0xff)));
+				_flags = (byte)(_flags & ~(1 << num));
 			}
 		}
 		
@@ -76,16 +76,16 @@ namespace Ets2Plc
 			return this;
 		}
 		
-		public GAFlags setFlags(string ff)
+		public GAFlags setFlags(string flags)
 		{
 			// Parsing starts from no flags, so a string without letters clears every flag, unlike
 			// the default constructor.
 			_flags = 0;
 			// Letters are case-insensitive; S, V and any other character are skipped.
-			char[] fff = ff.ToUpper().ToCharArray();
-			for(int i=0; i < fff.Length; i++)
+			char[] letters = flags.ToUpper().ToCharArray();
+			for(int i=0; i < letters.Length; i++)
 			{
-				switch (fff[i]) {
+				switch (letters[i]) {
 					case 'C':
 						Communication = true;
 						break;

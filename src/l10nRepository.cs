@@ -34,7 +34,7 @@ namespace Ets2Plc
                         Directory.CreateDirectory(dir);
                     _cfgfname = value;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     _cfgfname = "";
                 }
@@ -127,7 +127,7 @@ namespace Ets2Plc
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
                 {}
         }
         /// <summary>
@@ -156,7 +156,7 @@ namespace Ets2Plc
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
                 { }
             return langs;
         }
