@@ -179,7 +179,6 @@ namespace Ets2Plc
         {
             string[] ClArgs = Environment.GetCommandLineArgs();
             string cl, clo;
-            int maxidx = ClArgs.GetUpperBound(0);
 
             string projGiven = "", projFile = "", outFile = "";
             // The edit textbox is moved into ImportLV so its bounds can use the subitem

@@ -36,7 +36,7 @@ namespace Ets2Plc
             {
                 // The index is stored in Tag so one shared click handler can find its slot in
                 // entryVal and result.
-                chb[i].Tag=(int)i;
+                chb[i].Tag=i;
                 chb[i].Click+=ClickHandle;
             }
             
