@@ -91,9 +91,9 @@ namespace Ets2Plc
         }
         /// <summary>
         /// Needs a prior successful GetProjectList call to set prjWorkFolder; otherwise returns -1.
-        /// The file name argument is not used.
+        /// The project name argument is not used.
         /// </summary>
-        public int FetchProject(string fname)
+        public int FetchProject(string name)
         {
             int res = -1;
             dlgWait wait = new dlgWait();
